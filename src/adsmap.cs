@@ -1,0 +1,48 @@
+using UnityEngine;
+using CalriLix.Game.Common;
+
+public class adsmap : MonoBehaviour
+{
+    private int showAdsOnMaps;
+    private int adsOnmapStatusCount;
+    private int gamesPlayed;
+
+    private void Start()
+    {
+        adsOnmapStatusCount = PlayerPrefs.GetInt("adsOnmapStatus");
+        gamesPlayed = PlayerPrefs.GetInt("adsOnmap");
+        // Starts are counted only while adsOnmapStatus is 0.
+        if (adsOnmapStatusCount == 0)
+        {
+            gamesPlayed++;
+            if (gamesPlayed > showAdsOnMaps)
+            {
+                // The counter restarts from 0, and that reset is saved just below.
+                gamesPlayed = 0;
+                showandClose();
+        }
+            PlayerPrefs.SetInt("adsOnmap", gamesPlayed);
+        }
+
+
+        
+    }
+
+    public void showandClose()
+    {
+        StartCoroutine(jeda()); 
+        Api_Ads.ShowInterstitialsCPmini();
+        // Storing 1 stops counting until _CPonMapActive writes 0.
+        adsOnmapStatusCount = 1;
+        PlayerPrefs.SetInt("adsOnmapStatus", adsOnmapStatusCount);
+        
+
+    }
+
+    System.Collections.IEnumerator jeda()
+    {
+        yield return new WaitForSeconds(1);
+    }
+
+
+}

@@ -17,6 +17,7 @@ public class Program
             MonoBehaviour.CallStart(map);
             MonoBehaviour.CallStart(policy);
             MonoBehaviour.CallStart(ads);
+            MonoBehaviour.PassTime(1);
             Console.WriteLine("map " + load + ", loaded: btnRewards " + Shown(policy.btnRewards));
             Action[] presses = new Action[0];
             if (load == 1)

@@ -48,6 +48,7 @@ public class RateAndMiniCP : MonoBehaviour
             if (gamesPlayed2 > ratePanelShowCount)
             {
                 gamesPlayed2 = 0;
+                PlayerPrefs.SetInt("AfterGamePlay2", gamesPlayed2);
                 yield return new WaitForSeconds(1f);
                 ratePanel.SetActive(true);
 

@@ -3,7 +3,7 @@ using CalriLix.Game.Common;
 
 public class adsmap : MonoBehaviour
 {
-    private int showAdsOnMaps;
+    public int showAdsOnMaps;
     private int adsOnmapStatusCount;
     private int gamesPlayed;
 
@@ -31,7 +31,6 @@ public class adsmap : MonoBehaviour
     public void showandClose()
     {
         StartCoroutine(jeda()); 
-        Api_Ads.ShowInterstitialsCPmini();
         // Storing 1 stops counting until _CPonMapActive writes 0.
         adsOnmapStatusCount = 1;
         PlayerPrefs.SetInt("adsOnmapStatus", adsOnmapStatusCount);
@@ -42,6 +41,7 @@ public class adsmap : MonoBehaviour
     System.Collections.IEnumerator jeda()
     {
         yield return new WaitForSeconds(1);
+        Api_Ads.ShowInterstitialsCPmini();
     }
 
 

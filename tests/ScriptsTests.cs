@@ -56,6 +56,7 @@ public class ScriptsTests : IDisposable
     {
         int before = Lines().Length;
         MonoBehaviour.CallStart(new adsmap());
+        MonoBehaviour.PassTime(1);
         return Array.IndexOf(Lines(), "Api_Ads.ShowInterstitialsCPmini", before) >= 0;
     }
 

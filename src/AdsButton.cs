@@ -50,9 +50,8 @@ public class AdsButton : MonoBehaviour
     public void _CPonMapActive()
     {
         Debug.Log("Aktifkan Mini Cross Promotion in Maps");
-        int adsOnmapStatus = 0;
         // Writing 0 lets adsmap resume counting starts and show its mini cross-promotion again.
-        PlayerPrefs.SetInt("adsOnmapStatus", adsOnmapStatus);
+        PlayerPrefs.SetInt("adsOnmapStatus", 0);
     }
 
     System.Collections.IEnumerator delayshowad()

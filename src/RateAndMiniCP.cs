@@ -10,7 +10,7 @@ public class RateAndMiniCP : MonoBehaviour
     public GameObject ButtonNext,ButtonReplay,ButtonLater;
     public int ratePanelShowCount;
 
-    private int rateCount;
+    private int rateStatus;
     private int gamesPlayed;
     private int gamesPlayed2;
     // Start is called before the first frame update
@@ -36,11 +36,11 @@ public class RateAndMiniCP : MonoBehaviour
     IEnumerator ratePanelshow()
     {
        
-        rateCount = PlayerPrefs.GetInt("ratePanel");
+        rateStatus = PlayerPrefs.GetInt("ratePanel");
 
         gamesPlayed2 = PlayerPrefs.GetInt("AfterGamePlay2");
         // Counting stops once rateBtn stores 1; ratePanelClose leaves the key at 0.
-        if (rateCount == 0)
+        if (rateStatus == 0)
         {
             gamesPlayed2++;
             // If ratePanelShowCount is 2, the panel opens every third counted start, as the
@@ -63,8 +63,8 @@ public class RateAndMiniCP : MonoBehaviour
     public void rateBtn()//bintang 5
     {
         Application.OpenURL("https://play.google.com/store/apps/details?id=" + Application.identifier);
-        rateCount = 1;
-        PlayerPrefs.SetInt("ratePanel", rateCount);
+        rateStatus = 1;
+        PlayerPrefs.SetInt("ratePanel", rateStatus);
         ratePanel.SetActive(false);
     }
     public void ratePanelClose()

@@ -4,15 +4,15 @@ using CalriLix.Game.Common;
 public class adsmap : MonoBehaviour
 {
     public int showAdsOnMaps;
-    private int adsOnmapStatusCount;
+    private int adsOnmapStatus;
     private int gamesPlayed;
 
     private void Start()
     {
-        adsOnmapStatusCount = PlayerPrefs.GetInt("adsOnmapStatus");
+        adsOnmapStatus = PlayerPrefs.GetInt("adsOnmapStatus");
         gamesPlayed = PlayerPrefs.GetInt("adsOnmap");
         // Starts are counted only while adsOnmapStatus is 0.
-        if (adsOnmapStatusCount == 0)
+        if (adsOnmapStatus == 0)
         {
             gamesPlayed++;
             if (gamesPlayed > showAdsOnMaps)
@@ -32,8 +32,8 @@ public class adsmap : MonoBehaviour
     {
         StartCoroutine(jeda()); 
         // Storing 1 stops counting until _CPonMapActive writes 0.
-        adsOnmapStatusCount = 1;
-        PlayerPrefs.SetInt("adsOnmapStatus", adsOnmapStatusCount);
+        adsOnmapStatus = 1;
+        PlayerPrefs.SetInt("adsOnmapStatus", adsOnmapStatus);
         
 
     }
